@@ -290,14 +290,14 @@ public class GamePlay : MonoBehaviour {
 				// Retry reloads the current scene. The delayed Destroy runs only if this object
 				// still exists one second later.
 				if (GUI.Button (new Rect (Screen.width * 0.600f, Screen.height * 0.927f, Screen.width * 0.175f, Screen.height * 0.08f), "", guiSkin.customStyles [2])) {
-					Load ();
+					StartCoroutine (Load ());
 					Application.LoadLevel (Application.loadedLevel);
 
 					Destroy (this.gameObject, 1f);
 				}
 				// customStyles[3] is the home button, which loads scene 0.
 				if (GUI.Button (new Rect (Screen.width * 0.2f, Screen.height * 0.927f, Screen.width * 0.175f, Screen.height * 0.08f), "", guiSkin.customStyles [3])) {
-					Load ();
+					StartCoroutine (Load ());
 					Application.LoadLevel (0);
 
 				}
@@ -392,18 +392,18 @@ public class GamePlay : MonoBehaviour {
 					GUI.Label (new Rect (Screen.width * 0.25f, Screen.height * 0.65f, Screen.width * 0.5f, Screen.height * 0.5f), "" + PlayerPrefs.GetInt ("Total Paisay"), guiSkin.customStyles [5]);
 					GUI.DrawTexture (new Rect (Screen.width * bg_move, Screen.height * 0.45f, Screen.width * 0.45f, Screen.height * 0.1f), huntcomp);
 					if (GUI.Button (new Rect (Screen.width * 0.425f, Screen.height * 0.927f, Screen.width * 0.175f, Screen.height * 0.08f), "", guiSkin.customStyles [2])) {
-						Load ();
+						StartCoroutine (Load ());
 						Application.LoadLevel (Application.loadedLevel);
 
 					}
 					if (GUI.Button (new Rect (Screen.width * 0.05f, Screen.height * 0.927f, Screen.width * 0.175f, Screen.height * 0.08f), "", guiSkin.customStyles [3])) {
-						Load ();
+						StartCoroutine (Load ());
 						Application.LoadLevel (0);
 					}
 					// customStyles[4] loads scene 1. The object is set to be destroyed half a
 					// second later in case it survives the load.
 					if (GUI.Button (new Rect (Screen.width * 0.800f, Screen.height * 0.927f, Screen.width * 0.175f, Screen.height * 0.08f), "", guiSkin.customStyles [4])) {
-						Load ();
+						StartCoroutine (Load ());
 						Application.LoadLevel (1);
 
 						Destroy (this.gameObject, 0.5f);
@@ -473,8 +473,8 @@ public class GamePlay : MonoBehaviour {
 				if (Application.loadedLevel == 12) {
 					GUI.Label (new Rect (Screen.width * 0.1f, Screen.height * 0.675f, Screen.width * 0.5f, Screen.height * 0.5f), "Hunt 10 Deers by Headshot", guiSkin.customStyles [5]);
 				}
-				// Resume undoes the pause state: sound, movement, radar and timer come back, and
-				// deathads is reset.
+				// Resume undoes the pause state: sound, movement, the gun, radar and timer come
+				// back, and deathads is reset.
 				if (GUI.Button (new Rect (Screen.width * 0.800f, Screen.height * 0.927f, Screen.width * 0.175f, Screen.height * 0.08f), "", guiSkin.customStyles [1])) {
 					deathads = true;
 					isPause = false;
@@ -483,7 +483,7 @@ public class GamePlay : MonoBehaviour {
 
 					fcontroller.enabled = true;
 					fpinputcontroller.enabled = true;
-					gunhandle.enabled = false;
+					gunhandle.enabled = true;
 					isRedarShowing = false;
 					timer.enabled = true;
 					
