@@ -112,8 +112,7 @@ public static class Program
 			return;
 		switch (w [0]) {
 		case "load":
-			Engine.LoadScene (int.Parse (w [1]));
-			Engine.Frame ();
+			Open (int.Parse (w [1]));
 			break;
 		case "wait":
 			int frames = (int)(Number (w [1]) / Time.deltaTime + 0.001f);
