@@ -85,6 +85,11 @@ namespace UnityEngine
 		internal static int? levelToLoad;
 		const double Epsilon = 1e-6;
 
+		static bool Due (double at)
+		{
+			return at <= time + Epsilon;
+		}
+
 		static List<MonoBehaviour> Behaviours ()
 		{
 			return objects.SelectMany (o => o.components).ToList ();
@@ -108,8 +113,8 @@ namespace UnityEngine
 			foreach (MonoBehaviour b in Behaviours ())
 				if (b.enabled)
 					Call (b, "Update");
-			var due = invokes.Where (i => i.time <= time + Epsilon).ToList ();
-			invokes.RemoveAll (i => i.time <= time + Epsilon);
+			var due = invokes.Where (i => Due (i.time)).ToList ();
+			invokes.RemoveAll (i => Due (i.time));
 			foreach (var i in due)
 				Call (i.target, i.method);
 			GUI.draws.Clear ();
@@ -117,7 +122,7 @@ namespace UnityEngine
 				if (b.enabled)
 					Call (b, "OnGUI");
 			Input.Clear ();
-			foreach (GameObject o in destroys.Where (d => d.Value <= time + Epsilon).Select (d => d.Key).ToList ())
+			foreach (GameObject o in destroys.Where (d => Due (d.Value)).Select (d => d.Key).ToList ())
 				Remove (o);
 			if (levelToLoad.HasValue)
 				LoadScene (levelToLoad.Value);
