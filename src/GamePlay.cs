@@ -354,8 +354,7 @@ public class GamePlay : MonoBehaviour {
 				if(amountcheck == true){
 					// GetInt returns 0 when the key is missing, so the first credit starts from
 					// zero. For example, a saved 500 plus a reward of 100 gives 600.
-					int x = PlayerPrefs.GetInt ("Total Paisay");
-					total_lakshmi = x + rewardpaisay;
+					total_lakshmi = PlayerPrefs.GetInt ("Total Paisay") + rewardpaisay;
 					PlayerPrefs.SetInt ("Total Paisay", total_lakshmi);
 					PlayerPrefs.Save ();
 				}
