@@ -31,7 +31,7 @@ public class GamePlay : MonoBehaviour {
 		// Statics keep their values across scene loads, so every flag shared with other scripts is
 		// reset here. Otherwise a restarted level would open already failed, cleared or with blood
 		// drawn.
-		Attack_Lion. isDrawBloodTexture = false;
+		Attack_Lion.isDrawBloodTexture = false;
 		Animal_attack.isDrawBloodTexture = false;
 		attckedfailed = false;
 		// Copies the inspector values into statics so other scripts can read this level's reward
